@@ -58,10 +58,10 @@ namespace DordaRen.API {
         private void OpenPort() {
 
             string uriString = "http://localhost:" + metroPort.Text + "/";
-            // Create the ServiceHost.
-            myHost = new WebServiceHost(typeof(ApplicationService), new Uri(uriString));
 
             try {
+                // Create the ServiceHost.
+                myHost = new WebServiceHost(typeof(ApplicationService), new Uri(uriString));
                 // Open the ServiceHost to start listening for messages. Since
                 // no endpoints are explicitly configured, the runtime will create
                 // one endpoint per base address for each service contract implemented
@@ -82,7 +82,10 @@ namespace DordaRen.API {
             if (myHost == null)
                 return;
 
-            myHost.Close();
+            if (myHost.State == CommunicationState.Faulted)
+                myHost.Abort();
+            else
+                myHost.Close();
             Log("Bağlantı kapatıldı.");
         }
 

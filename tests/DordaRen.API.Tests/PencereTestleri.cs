@@ -142,6 +142,10 @@ namespace DordaRen.API.Tests {
         [Fact]
         public void Kaydet_portu_yazar_servisi_yeni_portta_acar() {
             Ac("GuvenlikKodu=AAAAAAAA\nPort=" + port);
+            UI(() => Alan<TextBox>("metroPort").Text = "abc");
+            Tetikle(Alan<Button>("btnKaydet"), "Click", EventArgs.Empty);
+            Assert.Equal("abc", Ini.Oku("Port"));
+            Assert.NotEqual("Bağlantı kapatıldı.", UI(() => Alan<ListBox>("lstLog").Items[0]));
             var yeniPort = BosPort();
             UI(() => Alan<TextBox>("metroPort").Text = yeniPort);
             Tetikle(Alan<Button>("btnKaydet"), "Click", EventArgs.Empty);
