@@ -16,7 +16,7 @@ namespace DordaRen.API {
             this.lstGuvenlikKodu = new System.Windows.Forms.ListBox();
             this.btnSil = new MetroFramework.Controls.MetroButton();
             this.btnKaydet = new MetroFramework.Controls.MetroButton();
-            this.Kopyala = new MetroFramework.Controls.MetroButton();
+            this.btnUret = new MetroFramework.Controls.MetroButton();
             this.metroLabel13 = new MetroFramework.Controls.MetroLabel();
             this.metroPort = new MetroFramework.Controls.MetroTextBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -37,7 +37,7 @@ namespace DordaRen.API {
             this.groupBox1.Controls.Add(this.lstGuvenlikKodu);
             this.groupBox1.Controls.Add(this.btnSil);
             this.groupBox1.Controls.Add(this.btnKaydet);
-            this.groupBox1.Controls.Add(this.Kopyala);
+            this.groupBox1.Controls.Add(this.btnUret);
             this.groupBox1.Controls.Add(this.metroLabel13);
             this.groupBox1.Controls.Add(this.metroPort);
             this.groupBox1.Location = new System.Drawing.Point(23, 63);
@@ -93,23 +93,23 @@ namespace DordaRen.API {
             this.btnKaydet.UseSelectable = true;
             this.btnKaydet.Click += new System.EventHandler(this.btnKaydet_Click);
             // 
-            // Kopyala
+            // btnUret
             // 
-            this.Kopyala.AccessibleDescription = "NULL";
-            this.Kopyala.AccessibleName = "";
-            this.Kopyala.BackColor = System.Drawing.Color.Honeydew;
-            this.Kopyala.FontSizeW = 0F;
-            this.Kopyala.ForeColor = System.Drawing.SystemColors.HighlightText;
-            this.Kopyala.Location = new System.Drawing.Point(6, 55);
-            this.Kopyala.Name = "Kopyala";
-            this.Kopyala.Size = new System.Drawing.Size(422, 30);
-            this.Kopyala.TabIndex = 48;
-            this.Kopyala.TabStop = false;
-            this.Kopyala.Tag = "F7";
-            this.Kopyala.Text = "Güvenlik Kodu Üret ";
-            this.Kopyala.UseCustomBackColor = true;
-            this.Kopyala.UseSelectable = true;
-            this.Kopyala.Click += new System.EventHandler(this.Kopyala_Click);
+            this.btnUret.AccessibleDescription = "NULL";
+            this.btnUret.AccessibleName = "";
+            this.btnUret.BackColor = System.Drawing.Color.Honeydew;
+            this.btnUret.FontSizeW = 0F;
+            this.btnUret.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.btnUret.Location = new System.Drawing.Point(6, 55);
+            this.btnUret.Name = "btnUret";
+            this.btnUret.Size = new System.Drawing.Size(422, 30);
+            this.btnUret.TabIndex = 48;
+            this.btnUret.TabStop = false;
+            this.btnUret.Tag = "F7";
+            this.btnUret.Text = "Güvenlik Kodu Üret ";
+            this.btnUret.UseCustomBackColor = true;
+            this.btnUret.UseSelectable = true;
+            this.btnUret.Click += new System.EventHandler(this.btnUret_Click);
             // 
             // metroLabel13
             // 
@@ -239,7 +239,7 @@ namespace DordaRen.API {
         private MetroFramework.Controls.MetroLabel metroLabel13;
         private System.Windows.Forms.ListBox lstGuvenlikKodu;
         private MetroFramework.Controls.MetroButton btnSil;
-        private MetroFramework.Controls.MetroButton Kopyala;
+        private MetroFramework.Controls.MetroButton btnUret;
         private MetroFramework.Controls.MetroButton btnKaydet;
         private System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.ListBox lstLog;

@@ -93,7 +93,7 @@ namespace DordaRen.API {
             return Ini.Oku("GuvenlikKodu");
         }
 
-        private void Kopyala_Click(object sender, EventArgs e) {
+        private void btnUret_Click(object sender, EventArgs e) {
             StringBuilder _out = new StringBuilder();
 
             using (RandomNumberGenerator _r = RandomNumberGenerator.Create()) {

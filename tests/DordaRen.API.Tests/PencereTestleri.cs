@@ -107,7 +107,7 @@ namespace DordaRen.API.Tests {
         [Fact]
         public void Guvenlik_kodu_uret_yeni_kodu_listenin_basina_ve_ayarlara_ekler() {
             Ac("GuvenlikKodu=AAAAAAAA\nPort=" + port);
-            Tetikle(Alan<Button>("Kopyala"), "Click", EventArgs.Empty);
+            Tetikle(Alan<Button>("btnUret"), "Click", EventArgs.Empty);
             var kod = UI(() => Alan<ListBox>("lstGuvenlikKodu").Items[0].ToString());
             Assert.Matches("^[A-Z]{8}$", kod);
             Assert.Equal("AAAAAAAA," + kod, Ini.Oku("GuvenlikKodu"));
