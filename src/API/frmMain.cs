@@ -36,12 +36,10 @@ namespace DordaRen.API {
             TanimliSirketler = Ini.Oku("TanimliSirket").Split('|').Where(a => a != null && a.Length > 0).ToList();
 
 
-            int index = 0;
             for (int i = 0; i < lstTanimliSirketler.Items.Count; i++)
             {
                 if (TanimliSirketler.Where(a => a == lstTanimliSirketler.Items[i].ToString()).Count() > 0)
-                    lstTanimliSirketler.SetItemChecked(index, true);
-                index++;
+                    lstTanimliSirketler.SetItemChecked(i, true);
             }
 
             OpenPort();
@@ -170,7 +168,7 @@ namespace DordaRen.API {
         public class ApplicationService : IAppService {
 
             public RBaglantiBilgileri BaglantiBilgileri(QBaglantiBilgileri baglantiBilgileri) {
-                if (Ini.Oku("GuvenlikKodu").ToString().Split(',').Where(a => a.Length > 0 && a == baglantiBilgileri.GuvenlikAnahtar).Count() > 0) {
+                if (Ini.Oku("GuvenlikKodu").Split(',').Where(a => a.Length > 0 && a == baglantiBilgileri.GuvenlikAnahtar).Count() > 0) {
                     var sirket = LocalSettings.CompanyList.Where(a => a.CompanyName == baglantiBilgileri.SirketAdi).FirstOrDefault();
                     if (sirket == null)
                         return new RBaglantiBilgileri { HataMesaj = baglantiBilgileri.SirketAdi+" şirketi bulunamadı." };
